@@ -1,0 +1,12 @@
+using UnityEngine;
+
+namespace AnimationOrTween
+{
+	public enum Direction { Reverse = -1, Toggle = 0, Forward = 1, }
+	public enum EnableCondition { DoNothing = 0, EnableThenPlay = 1, IgnoreDisabledState = 2, }
+	/// <summary>
+	/// Signs mirror Direction: -1 pairs with Reverse, 1 with Forward.
+	/// </summary>
+	public enum DisableCondition { DisableAfterReverse = -1, DoNotDisable = 0, DisableAfterForward = 1, }
+
+}
