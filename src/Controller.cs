@@ -828,7 +828,7 @@ public class Controller : MonoBehaviour {
 			
 			// Nothing moves while paused, not playing or still loading, but the loop keeps running
 			// so it resumes where it stopped.
-			if(!GameAttribute.gameAttribute.pause && GameAttribute.gameAttribute.isPlaying && GameScreen.instance.loadingComplete)
+			if(!GameAttribute.gameAttribute.pause && GameAttribute.gameAttribute.isPlaying && GameWorld.instance.loadingComplete)
 			{
 				// intro 
 				if (!GameAttribute.gameAttribute.intro1Complete) {

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no behaviour; GameWorld only declares a field of this type.
+/// </summary>
+public class ColliderSpawnCheck : MonoBehaviour {
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no behaviour; Controller only holds one in its coinRotate field.
+/// </summary>
+public class ItemAnimateCol : MonoBehaviour {
+}

@@ -1,0 +1,59 @@
+// Stand-in for the ad plug-in (AdMobPluginInterstitial, AdmobPluginVideo): no ad network. A created
+// ad has loaded by the next frame (Adloaded); a shown ad is closed by the frame after (AdClosed).
+// It is an ad service: it pays nothing itself.
+using UnityEngine;
+
+public class AdPluginStandIn : MonoBehaviour
+{
+	public bool Adloaded;
+	public bool AdClosed;
+	protected bool requested, ready, showing;
+
+	public void CreateIntestitialAd(string id) { requested = true; }
+
+	public void showIntestitialAd()
+	{
+		if (ready) {
+			ready = false;
+			showing = true;
+			Engine.Report("ad shown");
+		}
+	}
+
+	public void destroy() { requested = ready = false; }
+
+	protected virtual void Update()
+	{
+		if (showing) {
+			showing = false;
+			AdClosed = true;
+		} else if (requested) {
+			requested = false;
+			ready = true;
+			Adloaded = true;
+		}
+	}
+}
+
+public class AdMobPluginInterstitial : AdPluginStandIn
+{
+	public static AdMobPluginInterstitial instance;
+
+	void Start() { instance = this; }
+}
+
+/// <summary>A rewarded video plays as soon as it has loaded.</summary>
+public class AdmobPluginVideo : AdPluginStandIn
+{
+	public static AdmobPluginVideo instance;
+
+	void Start() { instance = this; }
+
+	protected override void Update()
+	{
+		base.Update();
+		if (Adloaded && ready) {
+			showIntestitialAd();
+		}
+	}
+}
