@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using VacuumShaders.CurvedWorld;
@@ -7,8 +8,8 @@ using VacuumShaders.CurvedWorld;
 /// <summary>The game scene and the curved-world scene.</summary>
 public static partial class Scenes
 {
-	/// <summary>Prefabs of the game scene by tag, for triggers the player runs into.</summary>
-	static readonly Dictionary<string, GameObject> byTag = new Dictionary<string, GameObject>();
+	/// <summary>The game scene's item prefabs, for triggers the player runs into.</summary>
+	static readonly List<GameObject> prefabs = new List<GameObject>();
 
 	static readonly string[] wallTags = { "wallRight", "wallLeft", "WallLeftRight", "wallFullRight", "wallFullLeft", "wallSRight", "wallSLeft", "wallSLeftRight" };
 
@@ -26,9 +27,7 @@ public static partial class Scenes
 		item.itemKind = kind;
 		item.duration = 10;
 		item.sprintSpeed = 16;
-		if (!byTag.ContainsKey(tag)) {
-			byTag[tag] = item.gameObject;
-		}
+		prefabs.Add(item.gameObject);
 		return item;
 	}
 
@@ -41,13 +40,16 @@ public static partial class Scenes
 		return a;
 	}
 
-	/// <summary>A trigger of that tag where the player is: a copy of the scene's prefab of that
-	/// tag, or a plain collider, a turn wall carrying a TurnItem of the named turn.</summary>
-	public static Collider Trigger(string tag, string turn, Vector3 at)
+	/// <summary>A trigger of that tag where the player is: a copy of the game scene's prefab of
+	/// that tag (the one named by kind, as in "touch Item special_box1", else the first), or a plain
+	/// collider; a turn wall carries a TurnItem of the turn named by kind.</summary>
+	public static Collider Trigger(string tag, string kind, Vector3 at)
 	{
+		GameObject prefab = Application.loadedLevelName != "MyGamePlay" ? null
+			: prefabs.FirstOrDefault(p => p.tag == tag && p.name == kind) ?? prefabs.FirstOrDefault(p => p.tag == tag);
 		GameObject g;
-		if (byTag.ContainsKey(tag) && Application.loadedLevelName == "MyGamePlay") {
-			g = (GameObject)UnityEngine.Object.Instantiate(byTag[tag], at, Quaternion.identity);
+		if (prefab != null) {
+			g = (GameObject)UnityEngine.Object.Instantiate(prefab, at, Quaternion.identity);
 		} else {
 			g = new GameObject(tag);
 			g.tag = tag;
@@ -55,14 +57,14 @@ public static partial class Scenes
 			g.AddComponent<Collider>();
 		}
 		if (Array.IndexOf(wallTags, tag) >= 0) {
-			g.AddComponent<TurnItem>().turnTypeItem = (TurnType)Enum.Parse(typeof(TurnType), turn ?? "RtTurn");
+			g.AddComponent<TurnItem>().turnTypeItem = (TurnType)Enum.Parse(typeof(TurnType), kind ?? "RtTurn");
 		}
 		return g.GetComponentInChildren<Collider>();
 	}
 
 	static void MyGamePlay()
 	{
-		byTag.Clear();
+		prefabs.Clear();
 		Obj("AdMobInterstitial").AddComponent<AdMobPluginInterstitial>();
 		Obj("AdMobVideo").AddComponent<AdmobPluginVideo>();
 
@@ -288,13 +290,14 @@ public static partial class Scenes
 		ground.AddComponent<Collider>();
 		ground.AddComponent<Ground>();
 		GameObject camera = Obj("Main Camera");
+		camera.tag = "MainCamera";
 		camera.transform.position = new Vector3(-10, 6, 0);
 		camera.AddComponent<PlayerCamera>();
 		Obj("CameraMove").AddComponent<CameraMove>().speed = 5;
 		Obj("FPS").AddComponent<FPS>();
 		for (int i = 0; i < 3; i++) {
 			GameObject ball = Obj("Football" + (i + 1));
-			ball.transform.position = new Vector3(i * 2 - 2, 5, 0);
+			ball.transform.position = new Vector3(i * 3 - 4, 5, 1);
 			ball.AddComponent<Collider>();
 			ball.AddComponent<Rigidbody>();
 			ball.AddComponent<Football>();

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 /// <summary>Starts a scene and reads the player's input from standard input, one command a line:
 /// frames N, wait S, click NAME, toggle NAME, key KEY, swipe left|right|up|down,
-/// touch TAG [TURNTYPE], show, where NAME. Each input command runs the frame it happens in.</summary>
+/// touch TAG [KIND], show, where NAME. Each input command runs the frame it happens in.</summary>
 public static class Program
 {
 	public static int Main(string[] args)
@@ -34,6 +34,7 @@ public static class Play
 	public static void Start(string scene)
 	{
 		Engine.BuildScene = Scenes.Build;
+		Engine.SceneNames.UnionWith(Scenes.Names);
 		Engine.LoadScene(scene);
 	}
 
@@ -111,12 +112,13 @@ public static class Play
 		Engine.Frame();
 	}
 
-	/// <summary>Presses the pointer at the screen's centre, drags it 80 pixels over two frames and
-	/// lets go.</summary>
+	/// <summary>Presses the pointer at the screen's centre, drags it about 80 pixels over two frames
+	/// and lets go.</summary>
 	public static void Swipe(string direction)
 	{
+		// A finger's drag up or down is never quite straight: it drifts a little to the right.
 		Vector3 d = direction == "left" ? Vector3.left : direction == "right" ? Vector3.right
-			: direction == "up" ? Vector3.up : Vector3.down;
+			: new Vector3(0.05f, direction == "up" ? 1 : -1, 0);
 		Input.SetPointer(true, screenCentre);
 		Engine.Frame();
 		Input.SetPointer(true, screenCentre + d * 40);

@@ -6,6 +6,9 @@ using UnityEngine.UI;
 /// Inspector. Art (models, sounds, effects) is blank placeholder objects.</summary>
 public static partial class Scenes
 {
+	public static readonly string[] Names = { "MainScreen", "LevelScene", "LoadScene", "loading", "MyGamePlay", "LeaderBoard",
+		"EventControl", "WP_InAppControl", "loadScene", "MoreGamesControl", "CurvedWorld" };
+
 	public static void Build(string scene)
 	{
 		switch (scene) {

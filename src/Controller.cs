@@ -767,6 +767,7 @@ public class Controller : MonoBehaviour {
 			DashFlag = true;
 			
 			GameControl.gc.megaheadstartCount--;
+			gameDb.setMegaheadstartBoost(GameControl.gc.megaheadstartCount);
 			if (BgWorld.instance.currlevel == 2) {
 				missions.instance.megaHeadStartUsed = true;
 			}
@@ -990,7 +991,7 @@ public class Controller : MonoBehaviour {
 						tmpPos.y = 0.0f;
 						transform.eulerAngles = tmpPos;
 						tmpPos = CameraFollow.instace.transform.position;
-						tmpPos.z = posMiddleRef;
+						tmpPos.x = posMiddleRef;
 						CameraFollow.instace.transform.position = tmpPos;
 						tmpPos = CameraFollow.instace.transform.eulerAngles;
 						tmpPos.y = 0.0f;
@@ -1042,7 +1043,7 @@ public class Controller : MonoBehaviour {
 						tmpPos.y = 0.0f;
 						transform.eulerAngles = tmpPos;
 						tmpPos = CameraFollow.instace.transform.position;
-						tmpPos.z = posMiddleRef;
+						tmpPos.x = posMiddleRef;
 						CameraFollow.instace.transform.position = tmpPos;
 						tmpPos = CameraFollow.instace.transform.eulerAngles;
 						tmpPos.y = 0.0f;

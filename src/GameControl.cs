@@ -636,6 +636,7 @@ public class GameControl : MonoBehaviour {
 		GameoverScreen.SetActive(false);
 		CommonButtons.SetActive(false);
 		LevelEndScreen.SetActive(false);
+		pauseButtonPressed = false;
 		GameAttribute.gameAttribute.Pause (true);
 
 		GameAttribute.gameAttribute.Reset ();

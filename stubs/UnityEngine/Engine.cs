@@ -75,6 +75,8 @@ namespace UnityEngine
 
 		/// <summary>Builds the named scene's objects; filled by the host.</summary>
 		public static Action<string> BuildScene;
+		/// <summary>The scenes in the build, as the host names them; a load of any other fails.</summary>
+		public static readonly HashSet<string> SceneNames = new HashSet<string>();
 		/// <summary>Lines for what a player would see or hear outside the scripts: "load SCENE",
 		/// "sound CLIP", "quit", "url URL".</summary>
 		public static event Action<string> Reported;
@@ -457,7 +459,14 @@ namespace UnityEngine
 			LogWriter.WriteLine(e);
 		}
 
-		internal static void Load(string name) { pendingScene = name; }
+		internal static void Load(string name)
+		{
+			if (SceneNames.Contains(name)) {
+				pendingScene = name;
+			} else {
+				Debug.LogError("Scene '" + name + "' couldn't be loaded because it is not in the build");
+			}
+		}
 	}
 
 	public static class Time
