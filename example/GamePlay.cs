@@ -272,6 +272,9 @@ public static partial class Scenes
 		GameObject exit = Obj("ExitPanel", canvas, false);
 		gc.Exit = exit.AddComponent<Canvas>();
 		gc.Yes = Btn("Yes", exit);
+		// The quit buttons open the exit panel, as wired in the Inspector.
+		gc.PauseQuit.onClick.AddListener(() => exit.SetActive(true));
+		gc.GameoverQuit.onClick.AddListener(() => exit.SetActive(true));
 
 		GameObject title = Obj("LevelTitle", canvas);
 		LevelAnimateScript label = title.AddComponent<LevelAnimateScript>();
