@@ -26,8 +26,6 @@ public class EventDelegate
 		list.Clear();
 		list.Add(new EventDelegate(callback));
 	}
-
-	public static void Add(List<EventDelegate> list, Callback callback) { list.Add(new EventDelegate(callback)); }
 }
 
 public class UIButton : MonoBehaviour

@@ -8,7 +8,7 @@ using Xunit;
 public class MenuTests
 {
 	static Animator Anim(string name) { return GameObject.Find(name).GetComponent<Animator>(); }
-	static bool Slide(string state) { return Anim("LevelScreen").GetCurrentAnimatorStateInfo(0).IsName(state); }
+	static bool Slide(string state) { return Anim("LevelScreen").GetCurrentAnimatorStateInfo(0).nameHash == Animator.StringToHash(state); }
 	static bool LevelInput { get { return GameObject.Find("LevelScreen").GetComponent<InputHandler>().enabled; } }
 	static int Count(string report) { return Engine.Reports.Count(r => r == report); }
 

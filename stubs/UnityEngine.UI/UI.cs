@@ -5,33 +5,16 @@ using System.Collections.Generic;
 namespace UnityEngine.Events
 {
 	public delegate void UnityAction();
-	public delegate void UnityAction<T0>(T0 arg0);
 
 	public class UnityEvent
 	{
 		readonly List<UnityAction> calls = new List<UnityAction>();
 
 		public void AddListener(UnityAction call) { calls.Add(call); }
-		public void RemoveListener(UnityAction call) { calls.Remove(call); }
-		public void RemoveAllListeners() { calls.Clear(); }
 		public void Invoke()
 		{
 			foreach (UnityAction call in calls.ToArray()) {
 				call();
-			}
-		}
-	}
-
-	public class UnityEvent<T0>
-	{
-		readonly List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
-
-		public void AddListener(UnityAction<T0> call) { calls.Add(call); }
-		public void RemoveAllListeners() { calls.Clear(); }
-		public void Invoke(T0 arg0)
-		{
-			foreach (UnityAction<T0> call in calls.ToArray()) {
-				call(arg0);
 			}
 		}
 	}
@@ -60,23 +43,7 @@ namespace UnityEngine.UI
 
 	public class Toggle : Selectable
 	{
-		public class ToggleEvent : UnityEvent<bool> { }
-
-		public ToggleEvent onValueChanged = new ToggleEvent();
-		[SerializeField] bool m_IsOn;
-
-		/// <summary>A change runs onValueChanged.</summary>
-		public bool isOn
-		{
-			get { return m_IsOn; }
-			set
-			{
-				if (m_IsOn != value) {
-					m_IsOn = value;
-					onValueChanged.Invoke(value);
-				}
-			}
-		}
+		public bool isOn;
 	}
 
 	public class Graphic : UIBehaviour { }

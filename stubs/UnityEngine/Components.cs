@@ -9,7 +9,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger = true;
 	}
 
 	public class Collision
@@ -34,8 +33,6 @@ namespace UnityEngine
 	{
 		public Vector3 velocity;
 		public float mass = 1;
-		public bool useGravity = true;
-		public bool isKinematic;
 
 		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
 		public void AddForce(Vector3 force, ForceMode mode)
@@ -47,12 +44,7 @@ namespace UnityEngine
 
 		internal override void FixedStep(float dt)
 		{
-			if (isKinematic) {
-				return;
-			}
-			if (useGravity) {
-				velocity += Physics.gravity * dt;
-			}
+			velocity += Physics.gravity * dt;
 			transform.position += velocity * dt;
 		}
 	}
@@ -66,7 +58,6 @@ namespace UnityEngine
 	{
 		public Vector3 center;
 		public float radius = 0.5f;
-		public float height = 2;
 		CollisionFlags flags;
 
 		public bool isGrounded { get { return (flags & CollisionFlags.Below) != 0; } }
@@ -89,12 +80,10 @@ namespace UnityEngine
 	public class NavMeshAgent : Behaviour
 	{
 		public float speed = 3.5f;
-		public float stoppingDistance;
 		Vector3 m_Destination;
 		bool m_Moving;
 		Vector3 m_Velocity;
 
-		public Vector3 destination { get { return m_Destination; } set { SetDestination(value); } }
 		public Vector3 velocity { get { return m_Velocity; } }
 		public bool SetDestination(Vector3 target)
 		{
@@ -106,7 +95,7 @@ namespace UnityEngine
 		internal override void FixedStep(float dt)
 		{
 			Vector3 d = m_Destination - transform.position;
-			if (!m_Moving || d.magnitude <= Mathf.Max(stoppingDistance, speed * dt)) {
+			if (!m_Moving || d.magnitude <= speed * dt) {
 				if (m_Moving) {
 					transform.position = m_Destination;
 				}
@@ -123,9 +112,6 @@ namespace UnityEngine
 	{
 		public int nameHash;
 		public float normalizedTime;
-
-		public int fullPathHash { get { return nameHash; } }
-		public bool IsName(string name) { return Animator.StringToHash(name) == nameHash; }
 	}
 
 	/// <summary>Bool parameters and the state they lead to. The controller asset that links them
@@ -188,8 +174,6 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public bool loop;
-		public float volume = 1;
 		public bool mute;
 		public float time;
 		bool m_Playing;
@@ -204,9 +188,7 @@ namespace UnityEngine
 			}
 		}
 
-		public void PlayOneShot(AudioClip oneShot) { Engine.Report("sound " + oneShot.name); }
 		public void Stop() { m_Playing = false; time = 0; }
-		public void Pause() { m_Playing = false; }
 
 		internal override void FrameStep(float dt)
 		{

@@ -29,9 +29,6 @@ namespace UnityEngine
 		public void StopAllCoroutines() { Engine.StopCoroutines(c => c.owner == this); }
 
 		public void Invoke(string methodName, float time) { Engine.invokes.Add(new Engine.Pending { owner = this, method = methodName, time = Engine.now + time }); }
-		public void CancelInvoke() { Engine.invokes.RemoveAll(i => i.owner == this); }
-		public void CancelInvoke(string methodName) { Engine.invokes.RemoveAll(i => i.owner == this && i.method == methodName); }
-		public bool IsInvoking(string methodName) { return Engine.invokes.Any(i => i.owner == this && i.method == methodName); }
 	}
 
 	public class YieldInstruction { }
@@ -473,12 +470,9 @@ namespace UnityEngine
 	{
 		public static float deltaTime;
 		public static float timeScale = 1;
-		public static float fixedDeltaTime { get { return Engine.FrameStep; } }
 		public static float smoothDeltaTime { get { return deltaTime; } }
-		public static float unscaledDeltaTime { get { return Engine.FrameStep; } }
 		public static float time { get { return (float)Engine.now; } }
 		public static float realtimeSinceStartup { get { return (float)Engine.realNow; } }
-		public static int frameCount { get { return Engine.frame; } }
 	}
 
 	public enum KeyCode
@@ -509,7 +503,6 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key) { return keys.Contains(key); }
 		/// <summary>A key or a mouse button pressed this frame.</summary>
 		public static bool anyKeyDown { get { return keys.Count > 0 || GetMouseButtonDown(0); } }
-		public static bool anyKey { get { return keys.Count > 0 || mouse; } }
 		public static bool GetMouseButton(int button) { return button == 0 && mouse; }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && mouse && !mousePrev; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && !mouse && mousePrev; }
@@ -518,7 +511,6 @@ namespace UnityEngine
 
 	public static class Application
 	{
-		public static bool isPlaying { get { return true; } }
 		public static string loadedLevelName { get { return Engine.sceneName; } }
 		/// <summary>The named scene replaces this one at the end of the frame.</summary>
 		public static void LoadLevel(string name) { Engine.Load(name); }
@@ -589,17 +581,11 @@ namespace UnityEngine
 		}
 
 		public static string GetString(string key) { return Get(key, ""); }
-		public static string GetString(string key, string defaultValue) { return Get(key, defaultValue); }
 		public static int GetInt(string key) { return Get(key, 0); }
-		public static int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
 		public static float GetFloat(string key) { return Get(key, 0f); }
-		public static float GetFloat(string key, float defaultValue) { return Get(key, defaultValue); }
 		public static void SetString(string key, string value) { Set(key, value); }
 		public static void SetInt(string key, int value) { Set(key, value); }
 		public static void SetFloat(string key, float value) { Set(key, value); }
-		public static bool HasKey(string key) { return Values.ContainsKey(key); }
-		public static void DeleteKey(string key) { Values.Remove(key); Save(); }
-		public static void DeleteAll() { Values.Clear(); Save(); }
 
 		/// <summary>Host: every saved value, by key.</summary>
 		public static IDictionary<string, object> All() { return new SortedDictionary<string, object>(Values, StringComparer.Ordinal); }
@@ -631,7 +617,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Engine.LogWriter.WriteLine(message); }
-		public static void LogWarning(object message) { Engine.LogWriter.WriteLine(message); }
 		public static void LogError(object message) { Engine.LogWriter.WriteLine(message); }
 	}
 }

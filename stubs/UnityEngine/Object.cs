@@ -46,7 +46,6 @@ namespace UnityEngine
 		internal bool isAsset;
 		bool m_Active = true;
 		public string tag = "Untagged";
-		public int layer;
 
 		public GameObject() : this("New Game Object") { }
 
@@ -75,8 +74,6 @@ namespace UnityEngine
 		}
 
 		internal void SetActiveSilently(bool value) { m_Active = value; }
-
-		public bool CompareTag(string t) { return tag == t; }
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 		public Component AddComponent(Type type)
@@ -117,7 +114,6 @@ namespace UnityEngine
 
 		public static GameObject Find(string name) { return Engine.Scene().FirstOrDefault(g => g.name == name && g.activeInHierarchy); }
 		public static GameObject FindGameObjectWithTag(string tag) { return Engine.Scene().FirstOrDefault(g => g.tag == tag && g.activeInHierarchy); }
-		public static GameObject[] FindGameObjectsWithTag(string tag) { return Engine.Scene().Where(g => g.tag == tag && g.activeInHierarchy).ToArray(); }
 	}
 
 	public class Component : Object
@@ -137,7 +133,6 @@ namespace UnityEngine
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
 		public T[] GetComponents<T>() { return m_GameObject.GetComponents<T>(); }
-		public bool CompareTag(string t) { return m_GameObject.tag == t; }
 		public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }
 
 		/// <summary>This object and then its active children, depth first.</summary>
@@ -224,8 +219,6 @@ namespace UnityEngine
 		}
 
 		public Transform root { get { return m_Parent == null ? this : m_Parent.root; } }
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int i) { return children[i]; }
 		public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
 
 		public Vector3 lossyScale { get { return m_Parent == null ? localScale : Vector3.Scale(m_Parent.lossyScale, localScale); } }
@@ -245,8 +238,6 @@ namespace UnityEngine
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
-		public Vector3 right { get { return rotation * Vector3.right; } }
-		public Vector3 up { get { return rotation * Vector3.up; } }
 
 		public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
 
@@ -262,8 +253,6 @@ namespace UnityEngine
 		{
 			position += relativeTo == Space.World ? translation : rotation * translation;
 		}
-
-		public void Rotate(Vector3 eulers) { localRotation = localRotation * Quaternion.Euler(eulers); }
 
 		/// <summary>A target at the object's own position leaves the rotation as it is.</summary>
 		public void LookAt(Vector3 worldPosition) { LookAt(worldPosition, Vector3.up); }
@@ -302,7 +291,7 @@ namespace UnityEngine
 
 		static GameObject Copy(GameObject src, Dictionary<Object, Object> map)
 		{
-			var g = new GameObject(src.name) { tag = src.tag, layer = src.layer };
+			var g = new GameObject(src.name) { tag = src.tag };
 			g.SetActiveSilently(src.activeSelf);
 			map[src] = g;
 			map[src.transform] = g.transform;
