@@ -21,7 +21,7 @@ namespace UnityEngine
 		public Transform transform { get { return collider.transform; } }
 	}
 
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+	public enum ForceMode { Impulse }
 
 	public static class Physics
 	{
@@ -34,12 +34,10 @@ namespace UnityEngine
 		public Vector3 velocity;
 		public float mass = 1;
 
-		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
+		/// <summary>Only an impulse is used: it changes the velocity by force / mass at once.</summary>
 		public void AddForce(Vector3 force, ForceMode mode)
 		{
-			float scale = mode == ForceMode.Impulse ? 1 / mass : mode == ForceMode.VelocityChange ? 1
-				: mode == ForceMode.Force ? Time.deltaTime / mass : Time.deltaTime;
-			velocity += force * scale;
+			velocity += force / mass;
 		}
 
 		internal override void FixedStep(float dt)
@@ -166,7 +164,6 @@ namespace UnityEngine
 
 	public class AudioClip : Object
 	{
-		public float length;
 	}
 
 	/// <summary>Plays its clip; each start that is not muted is reported to the host as

@@ -24,8 +24,6 @@ namespace UnityEngine
 			return Engine.StartCoroutine(this, Engine.Call(this, methodName, value) as IEnumerator, methodName);
 		}
 		public void StopCoroutine(string methodName) { Engine.StopCoroutines(c => c.owner == this && c.name == methodName); }
-		public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(c => c.routine == routine); }
-		public void StopCoroutine(Coroutine routine) { Engine.StopCoroutines(c => c == routine); }
 		public void StopAllCoroutines() { Engine.StopCoroutines(c => c.owner == this); }
 
 		public void Invoke(string methodName, float time) { Engine.invokes.Add(new Engine.Pending { owner = this, method = methodName, time = Engine.now + time }); }
@@ -552,8 +550,7 @@ namespace UnityEngine
 			foreach (string line in System.IO.File.ReadAllLines(File)) {
 				string[] p = line.Split('\t');
 				if (p.Length == 3) {
-					values[p[0]] = p[1] == "int" ? int.Parse(p[2], CultureInfo.InvariantCulture)
-						: p[1] == "float" ? (object)float.Parse(p[2], CultureInfo.InvariantCulture) : p[2];
+					values[p[0]] = p[1] == "int" ? (object)int.Parse(p[2], CultureInfo.InvariantCulture) : p[2];
 				}
 			}
 		}
@@ -564,7 +561,7 @@ namespace UnityEngine
 				return;
 			}
 			System.IO.File.WriteAllLines(File, values.Select(v => v.Key + "\t"
-				+ (v.Value is int ? "int" : v.Value is float ? "float" : "string") + "\t"
+				+ (v.Value is int ? "int" : "string") + "\t"
 				+ Convert.ToString(v.Value, CultureInfo.InvariantCulture)));
 		}
 
@@ -582,10 +579,8 @@ namespace UnityEngine
 
 		public static string GetString(string key) { return Get(key, ""); }
 		public static int GetInt(string key) { return Get(key, 0); }
-		public static float GetFloat(string key) { return Get(key, 0f); }
 		public static void SetString(string key, string value) { Set(key, value); }
 		public static void SetInt(string key, int value) { Set(key, value); }
-		public static void SetFloat(string key, float value) { Set(key, value); }
 
 		/// <summary>Host: every saved value, by key.</summary>
 		public static IDictionary<string, object> All() { return new SortedDictionary<string, object>(Values, StringComparer.Ordinal); }

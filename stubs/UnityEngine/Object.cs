@@ -47,8 +47,6 @@ namespace UnityEngine
 		bool m_Active = true;
 		public string tag = "Untagged";
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -236,7 +234,6 @@ namespace UnityEngine
 		}
 
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
 
 		public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
@@ -263,7 +260,6 @@ namespace UnityEngine
 				rotation = Quaternion.LookRotation(d, worldUp);
 			}
 		}
-		public void LookAt(Transform target) { LookAt(target.position); }
 	}
 
 	/// <summary>Instantiate: copies an object with its components and children. References that
