@@ -184,9 +184,10 @@ public class GameAttribute : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The revive: a life back and the run plays on with its coins and distance. Controller.Reset
-	/// drops the player in at the start of the track, which is laid again, and clears its box
-	/// count and the camera follow; the second intro runs again so the camera picks the player up.
+	/// The revive: a life back and the run plays on with its distance (its coins were banked at the
+	/// game over). Controller.Reset drops the player in at the start of the track, which is laid
+	/// again, and clears its box count and the camera follow; the second intro runs again so the
+	/// camera picks the player up.
 	/// </summary>
 	public void Relife () {
 		life++;

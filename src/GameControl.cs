@@ -699,6 +699,9 @@ public class GameControl : MonoBehaviour {
 		CurCoins.text = ""+Controller.instace.boxCnt+"/"+gameDb.getLevelEnd();
 
 		gameDb.setTotalCoin ((int)score + totalCoin);
+		// What is banked leaves the run, so a revive's game over, ReviveClose or leaving from pause
+		// banks only coins taken since.
+		GameAttribute.gameAttribute.coin -= score;
 		Total.text = "" + gameDb.getTotalCoin ();
 		
 		CurDist.text = "" + (int)GameAttribute.gameAttribute.distance+" M";
@@ -732,6 +735,7 @@ public class GameControl : MonoBehaviour {
 		CurCoins1.text = ""+gameDb.getLevelEnd()+"/"+gameDb.getLevelEnd();
 		
 		gameDb.setTotalCoin ((int)score + totalCoin);
+		GameAttribute.gameAttribute.coin -= score;
 		Total1.text = "" + gameDb.getTotalCoin ();
 		
 		CurDist1.text = "" + (int)GameAttribute.gameAttribute.distance+" M";

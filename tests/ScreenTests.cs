@@ -96,7 +96,7 @@ public class ScreenTests
 	}
 
 	[Fact]
-	public void Job13_LastLifeShowsGameOverWithCoinsBankedAndReviveSpendsTenGems()
+	public void Job13_LastLifeShowsGameOverWithCoinsBankedOnceAndReviveSpendsTenGems()
 	{
 		Start("TotalCoin", 100, "TotalGems", 10);
 		PlayToGameOver();
@@ -116,6 +116,12 @@ public class ScreenTests
 		Assert.Equal(1, Run.life);
 		Game.Run("wait 3");
 		Assert.True(Run.distance > distance);
+
+		// The second game over and ReviveClose bank only the food taken since the revive.
+		Game.Run("touch RhinoFood", "touch Herofall", "wait 2.5");
+		Assert.Equal("108", Game.Text("Total"));
+		Game.Run("click ReviveClose");
+		Assert.Equal(108, Game.SavedInt("TotalCoin"));
 		Game.NoErrors();
 	}
 
