@@ -30,16 +30,40 @@ public static class Program
 public static class Play
 {
 	static readonly Vector3 screenCentre = new Vector3(Screen.width / 2, Screen.height / 2, 0);
+	/// <summary>When the last scene was loaded, by the real clock.</summary>
+	static float loadedAt = -1;
+
+	static Play()
+	{
+		Engine.Reported += line => { if (line.StartsWith("load ")) loadedAt = Time.realtimeSinceStartup; };
+	}
 
 	public static void Start(string scene)
 	{
 		Engine.BuildScene = Scenes.Build;
 		Engine.SceneNames.UnionWith(Scenes.Names);
 		Engine.LoadScene(scene);
+		FirstFrame();
+	}
+
+	/// <summary>The engine shows a newly loaded scene, running its first frame, before the player
+	/// can touch it.</summary>
+	static void FirstFrame()
+	{
+		while (loadedAt == Time.realtimeSinceStartup) {
+			Engine.Frame();
+		}
 	}
 
 	/// <summary>Runs one command line and returns what it prints.</summary>
 	public static string Run(string line)
+	{
+		string printed = Command(line);
+		FirstFrame();
+		return printed;
+	}
+
+	static string Command(string line)
 	{
 		string[] w = line.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 		if (w.Length == 0) {
@@ -155,7 +179,8 @@ public static class Play
 		foreach (GameObject g in Engine.Scene().Where(g => g.activeInHierarchy)) {
 			foreach (Component c in g.GetComponents<Component>()) {
 				string v = c is Text ? ((Text)c).text : c is UILabel ? ((UILabel)c).text
-					: c is UnityEngine.UI.Toggle ? ((UnityEngine.UI.Toggle)c).isOn.ToString() : c is UIToggle ? ((UIToggle)c).value.ToString() : null;
+					: c is UnityEngine.UI.Toggle ? ((UnityEngine.UI.Toggle)c).isOn.ToString() : c is UIToggle ? ((UIToggle)c).value.ToString()
+					: c is Animator && ((Animator)c).enabled ? string.Join(" ", ((Animator)c).BoolsOn()) : null;
 				if (v != null) {
 					s.Append(c.GetType().Name.ToLower() + " " + g.name + " = " + v + "\n");
 				}

@@ -17,19 +17,23 @@ public class MenuTests
 	public void PlaySlidesLevelScreenInAndCloseSlidesItBack()
 	{
 		Game.Start("MainScreen");
-		Game.Run("frames 2", "click Play", "frames 20");
+		Game.Run("click Play", "frames 20"); // the scene's first frame has run: its buttons listen
 		Assert.True(Slide("Base Layer.leftToRight "));
 		Assert.False(LevelInput); // not before 95% of the slide
 		Game.Run("frames 10");
 		Assert.True(LevelInput);
-		Assert.True(Anim("Play").GetBool("centerTop"));
-		Assert.All(new[] { "Info", "Setting", "Connect", "ExitDrawer" }, d => Assert.True(Anim(d).GetBool("downin")));
+		string shown = Game.Run("show");
+		Assert.Contains("animator LevelScreen = left\n", shown);
+		Assert.Contains("animator Play = centerTop\n", shown);
+		Assert.All(new[] { "Info", "Setting", "Connect", "ExitDrawer" }, d => Assert.Contains("animator " + d + " = downin\n", shown));
 
 		Game.Run("click LevelClose", "frames 30");
 		Assert.True(Slide("Base Layer.rightToLeft"));
 		Assert.False(LevelInput);
-		Assert.True(Anim("Play").GetBool("topCenter"));
-		Assert.All(new[] { "Info", "Setting", "Connect", "ExitDrawer" }, d => Assert.True(Anim(d).GetBool("upin")));
+		shown = Game.Run("show");
+		Assert.Contains("animator LevelScreen = right\n", shown);
+		Assert.Contains("animator Play = topCenter\n", shown);
+		Assert.All(new[] { "Info", "Setting", "Connect", "ExitDrawer" }, d => Assert.Contains("animator " + d + " = upin\n", shown));
 		Game.NoErrors();
 	}
 

@@ -133,6 +133,8 @@ namespace UnityEngine
 
 		public void SetBool(string name, bool value) { bools[name] = value; }
 		public bool GetBool(string name) { bool v; return bools.TryGetValue(name, out v) && v; }
+		/// <summary>Host: the bool parameters that are on, in the order they were first set.</summary>
+		public IEnumerable<string> BoolsOn() { return bools.Where(b => b.Value).Select(b => b.Key); }
 
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
 		{
