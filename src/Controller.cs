@@ -727,6 +727,7 @@ public class Controller : MonoBehaviour {
 		
 		boxCnt = 0;
 		timeJump = 0;
+		timeSlow = 0;
 		timeMagnet = 0;
 		timeMultiply = 0;
 		timeSprint = 0;
@@ -736,9 +737,14 @@ public class Controller : MonoBehaviour {
 		
 		StopAllCoroutines();
 		controlPanel.SetActive(false);
+		// The power-up coroutines just stopped cannot end their power-ups, so they end here: the
+		// slow power-up is off and the speed is rebuilt from the steps taken.
+		slowSpeedActive = false;
+		rhinoSlowPowerUp.SetActive(false);
+		GameAttribute.gameAttribute.speed = GameAttribute.gameAttribute.starterSpeed + (GameController.instace.countAddSpeed + 1) * GameController.instace.speedAdd;
 		
-		// On a revive the player drops in at (0, 14, -5) with PowerUpActive and HeadStartActive
-		// left as they were. A fresh start returns to posStart and rearms the intro start flags.
+		// On a revive the player drops in at (0, 14, -5) and no power-up runs on. A fresh start
+		// returns to posStart and rearms the intro start flags.
 		if(!GameAttribute.gameAttribute.relifeEnabled)
 		{
 			timeSprint = 0;
@@ -750,6 +756,7 @@ public class Controller : MonoBehaviour {
 			GameAttribute.gameAttribute.intro2Start = true;
 		}
 		else{
+			GameAttribute.gameAttribute.PowerUpActive = false;
 			transform.position = new Vector3(0,14,-5);
 			transform.eulerAngles = new Vector3(0,0,0);
 			if (BgWorld.instance.currlevel == 4) {
@@ -2139,7 +2146,8 @@ public class Controller : MonoBehaviour {
 	
 	/// <summary>
 	/// Lanes change one step per direction. From a side lane only the opposite direction leads back
-	/// to the middle, so a direction that stays set for several passes cannot skip a lane.
+	/// to the middle, and it is used up there, so a direction that stays set for several passes
+	/// cannot skip a lane.
 	/// </summary>
 	void CheckLaneStraight()
 	{
@@ -2178,6 +2186,7 @@ public class Controller : MonoBehaviour {
 			if(directInput == DirectionInput.Right)
 			{
 				positionStand = Position.Middle;
+				directInput = DirectionInput.Null;
 			}
 			
 			// A side lane is checked on one side only: the player moves until it passes the lane
@@ -2198,6 +2207,7 @@ public class Controller : MonoBehaviour {
 			if(directInput == DirectionInput.Left)
 			{
 				positionStand = Position.Middle;
+				directInput = DirectionInput.Null;
 			}
 			
 			if(transform.position.x < posRightRef)
@@ -2258,6 +2268,7 @@ public class Controller : MonoBehaviour {
 			if(directInput == DirectionInput.Right)
 			{
 				positionStand = Position.Middle;
+				directInput = DirectionInput.Null;
 			}
 			
 			if(transform.position.z < posLeftRef)
@@ -2276,6 +2287,7 @@ public class Controller : MonoBehaviour {
 			if(directInput == DirectionInput.Left)
 			{
 				positionStand = Position.Middle;
+				directInput = DirectionInput.Null;
 			}
 			
 			if(transform.position.z > posRightRef)
@@ -2324,6 +2336,7 @@ public class Controller : MonoBehaviour {
 			if(directInput == DirectionInput.Right)
 			{
 				positionStand = Position.Middle;
+				directInput = DirectionInput.Null;
 			}
 			
 			if(transform.position.z > posLeftRef)
@@ -2342,6 +2355,7 @@ public class Controller : MonoBehaviour {
 			if(directInput == DirectionInput.Left)
 			{
 				positionStand = Position.Middle;
+				directInput = DirectionInput.Null;
 			}
 			
 			if(transform.position.z < posRightRef)
@@ -2671,7 +2685,7 @@ public class Controller : MonoBehaviour {
 		} else if (BgWorld.instance.currlevel == 5) {
 			missions.instance.SlowPowerCnt++;
 		}
-		timeJump = time;
+		timeSlow = time;
 		StartCoroutine("CancelSlowSpeed");
 	}
 	
@@ -2679,9 +2693,9 @@ public class Controller : MonoBehaviour {
 	{
 		rhinoSlowPowerUp.SetActive(true);
 		slowSpeedActive = true;
-		while(timeJump > 0)
+		while(timeSlow > 0)
 		{
-			timeJump -= 1 * Time.deltaTime;
+			timeSlow -= 1 * Time.deltaTime;
 			yield return 0;
 		}
 		GameAttribute.gameAttribute.startupps = false;
@@ -2849,6 +2863,8 @@ public class Controller : MonoBehaviour {
 	public float timeMultiply;
 	[HideInInspector]
 	public float timeJump;
+	[HideInInspector]
+	public float timeSlow;
 	
 	[HideInInspector]
 	public int boxCnt;

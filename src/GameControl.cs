@@ -319,15 +319,15 @@ public class GameControl : MonoBehaviour {
 		EventDelegate.Set(ReviveCloseButton.onClick, EnableGameOver);
 
 		// Starts creating an interstitial and also tries to show whatever is loaded now.
-		// FreeCoinsFlag makes Update show the new ad once it reports loaded.
+		// Free20CoinsFlag makes Update show the new ad once it reports loaded.
 		Free20Coins.onClick.AddListener(()=>{
-			FreeCoinsFlag = true;
+			Free20CoinsFlag = true;
 			StartCoroutine("startIntersAd");
 			showIntersAd();
 		});
 
-		// Only starts creating the video ad. The 50 coins are added in Update when the plugin
-		// reports the ad closed.
+		// Starts creating the video ad; FreeCoinsFlag makes Update show it once it reports loaded.
+		// The 50 coins are added in Update when the plugin reports the ad closed.
 		Free50Coins.onClick.AddListener(()=>{
 			FreeCoinsFlag = true;
 			StartCoroutine("startVideoAd");
@@ -491,9 +491,9 @@ public class GameControl : MonoBehaviour {
 		{
 			
 			AdMobPluginInterstitial.instance.Adloaded=false;
-			if(FreeCoinsFlag)
+			if(Free20CoinsFlag)
 			{
-				FreeCoinsFlag = false;
+				Free20CoinsFlag = false;
 				showIntersAd();
 			}
 		}	
@@ -516,8 +516,11 @@ public class GameControl : MonoBehaviour {
 		{
 			
 			AdmobPluginVideo.instance.Adloaded=false;
-			
-			
+			if(FreeCoinsFlag)
+			{
+				FreeCoinsFlag = false;
+				showVideoAd();
+			}
 		}	
 		
 		
@@ -802,29 +805,21 @@ public class GameControl : MonoBehaviour {
 		
 	}
 	/// <summary>
-	/// destroy runs only while the plugin still reports a loaded ad.
+	/// Releases a closed ad. Update has already cleared its loaded flag, so that flag is not asked.
 	/// </summary>
 	public void destroyVideoAd()
 	{
 		
 		if (AdmobPluginVideo.instance != null) 
 		{
-			if(AdmobPluginVideo.instance.Adloaded)
-			{
-				AdmobPluginVideo.instance.destroy();
-				
-			}
+			AdmobPluginVideo.instance.destroy();
 		}
 	}
 	public void destroyIntersAd()
 	{
 		if (AdMobPluginInterstitial.instance != null) 
 		{
-			if(AdMobPluginInterstitial.instance.Adloaded)
-			{
-				AdMobPluginInterstitial.instance.destroy();
-				
-			}
+			AdMobPluginInterstitial.instance.destroy();
 		}
 	}
 }

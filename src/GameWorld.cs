@@ -1504,7 +1504,7 @@ public class GameWorld : MonoBehaviour {
 			int num = NumPF[i];
 			for(int j = 0; j <num; j++){
 				if(qHurdle[sm].hurdle[i].itemObj[j] != null){
-					Destroy(qHurdle[sm].hurdle[i].itemObj[j]);
+					Destroy(qHurdle[sm].hurdle[i].itemObj[j].gameObject);
 				}
 			}
 		
@@ -1516,7 +1516,7 @@ public class GameWorld : MonoBehaviour {
 		for(int f = 0; f < foodGrpCnt; f++){
 			for(int g = 0; g < qHurdle[sm].foodGrp[f].itemObj.Count; g++){
 				if(qHurdle[sm].foodGrp[f].itemObj[g] != null){
-					Destroy(qHurdle[sm].foodGrp[f].itemObj[g]);
+					Destroy(qHurdle[sm].foodGrp[f].itemObj[g].gameObject);
 				}
 			}	
 			
@@ -1528,6 +1528,8 @@ public class GameWorld : MonoBehaviour {
 		
 		
 		if(qHurdle[sm] != null){
+			Destroy(qHurdle[sm].parentObj);
+			Destroy(qHurdle[sm].EpObj);
 			qHurdle[sm] = null;
 		}
 	}

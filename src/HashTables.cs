@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// All codes share one integer range; the highest is 77, so a new code should take 78 or one of the
+/// All codes share one integer range; the highest is 78, so a new code should take 79 or one of the
 /// unused gaps 11 to 13.
 /// </summary>
 public static class HD
@@ -32,7 +32,7 @@ public static class HD
     public const int DOWN_OBSTACLES_0 = 16;
     public const int DOWN_OBSTACLES_1 = 17;
     public const int DOWN_OBSTACLES_2 = 18;
-    public const int DOWN_OBSTACLES_3 = 15;
+    public const int DOWN_OBSTACLES_3 = 78;
     public const int DOWN_OBSTACLES_4 = 19;
     public const int DOWN_OBSTACLES_5 = 20;
     public const int DOWN_OBSTACLES_6 = 21;
@@ -50,7 +50,7 @@ public static class HD
     public const int DOWN_OBSTACLES_19 = 33;
     /// <summary>
     /// _15 sits apart at 76, outside the 16 to 33 run, so a loop over that run misses it;
-    /// UP_OBSTACLES_15 at 77 is likewise apart.
+    /// UP_OBSTACLES_15 at 77 and _3 at 78 are likewise apart.
     /// </summary>
     public const int DOWN_OBSTACLES_15 = 76;
     /// <summary>

@@ -261,12 +261,12 @@ public class buttonScript : MonoBehaviour {
 	public void SettingButReset()
 	{
 		drawerButAnim [1].SetBool ("down", true);
-		drawerButAnim [2].SetBool ("up", false);
+		drawerButAnim [1].SetBool ("up", false);
 	}
 	
 	public void ConnectButReset()
 	{
-		drawerButAnim [1].SetBool ("down", true);
+		drawerButAnim [2].SetBool ("down", true);
 		drawerButAnim [2].SetBool ("up", false);
 	}
 

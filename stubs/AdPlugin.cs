@@ -22,7 +22,7 @@ public class AdPluginStandIn : MonoBehaviour
 
 	public void destroy() { requested = ready = false; }
 
-	protected virtual void Update()
+	void Update()
 	{
 		if (showing) {
 			showing = false;
@@ -42,18 +42,9 @@ public class AdMobPluginInterstitial : AdPluginStandIn
 	void Start() { instance = this; }
 }
 
-/// <summary>A rewarded video plays as soon as it has loaded.</summary>
 public class AdmobPluginVideo : AdPluginStandIn
 {
 	public static AdmobPluginVideo instance;
 
 	void Start() { instance = this; }
-
-	protected override void Update()
-	{
-		base.Update();
-		if (Adloaded && ready) {
-			showIntestitialAd();
-		}
-	}
 }

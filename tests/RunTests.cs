@@ -175,10 +175,12 @@ public class RunTests
 
 	// ---- steering rules ----
 
-	/// <summary>Drags the pointer by (dx, dy) in one frame and returns the direction the swipe
-	/// gave before the finger lifts.</summary>
+	/// <summary>Drags the pointer by (dx, dy) in one frame from the middle lane, where a sideways
+	/// direction is not used up, and returns the direction the swipe gave before the finger lifts.</summary>
 	static string Drag(float dx, float dy)
 	{
+		FieldInfo stand = typeof(Controller).GetField("positionStand", BindingFlags.NonPublic | BindingFlags.Instance);
+		stand.SetValue(Player, System.Enum.Parse(stand.FieldType, "Middle"));
 		Vector3 from = new Vector3(640, 360, 0), to = from + new Vector3(dx, dy, 0);
 		Input.SetPointer(true, from);
 		Engine.Frame();
@@ -236,6 +238,21 @@ public class RunTests
 		Assert.Equal(0, Game.Player.x, 0.15);
 		Game.Run("click controllRightBut", "frames 25");
 		Assert.Equal(2.8f, Game.Player.x, 0.15);
+		Game.NoErrors();
+	}
+
+	/// <summary>With no keys to clear it, a swipe's direction stays set while the finger is down
+	/// and a button's until the next one; from a side lane either still moves one lane.</summary>
+	[Fact]
+	public void Lanes_WithoutKeysAHeldDirectionFromASideLaneStopsInTheMiddle()
+	{
+		Start(true);
+		Player.keyInput = false;
+		Game.Run("swipe left", "frames 25", "swipe right", "frames 25");
+		Assert.Equal(0, Game.Player.x, 0.15);
+		Game.Run("click ControllBut", "toggle ButtonTog", "click controllClose");
+		Game.Run("click controllRightBut", "frames 25", "click controllLeftBut", "frames 50");
+		Assert.Equal(0, Game.Player.x, 0.15);
 		Game.NoErrors();
 	}
 
@@ -364,6 +381,19 @@ public class RunTests
 		Assert.InRange(Run.distance, 200, 300);
 		Assert.False(Run.PowerUpActive);
 		Assert.Equal(11, Run.speed);
+		Game.NoErrors();
+	}
+
+	/// <summary>The slow power-up (20 s) and a double jump (10 s) each run down their own time.</summary>
+	[Fact]
+	public void SlowPowerUpAndDoubleJumpKeepTheirOwnTimes()
+	{
+		Start(true, 4, "SlowMotionBoost", 1);
+		Game.Run("click Slow", "touch Item empty_box2", "wait 6");
+		Assert.True(Player.isDoubleJump);
+		Game.Run("wait 5");
+		Assert.False(Player.isDoubleJump);
+		Assert.Equal(7, Run.speed);
 		Game.NoErrors();
 	}
 

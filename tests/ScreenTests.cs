@@ -392,6 +392,33 @@ public class ScreenTests
 		Assert.False(On("Mission2Game"));
 	}
 
+	/// <summary>A revive spends a mega head start that is left, as the start does, and saves the
+	/// new count.</summary>
+	[Fact]
+	public void ReviveSpendsAMegaHeadStartAndSavesTheCount()
+	{
+		Start("MegaheadstartBoost", 2, "TotalGems", 10);
+		Game.Run("frames 1");
+		Assert.Equal(1, Game.SavedInt("MegaheadstartBoost"));
+		Game.Run("wait 60");
+		PlayToGameOver();
+		Game.Run("click Revive", "frames 1");
+		Assert.Equal(0, Game.SavedInt("MegaheadstartBoost"));
+	}
+
+	/// <summary>A slow power-up running at the game over ends with the revive.</summary>
+	[Fact]
+	public void ReviveEndsASlowPowerUpAndRebuildsTheSpeed()
+	{
+		Start("SlowMotionBoost", 1, "TotalGems", 10);
+		Game.Run("wait 5", "click Slow");
+		Assert.Equal(7, Run.speed);
+		Game.Run("touch Herofall", "touch Herofall", "touch Herofall", "wait 3", "click Revive", "wait 3");
+		Assert.False(Run.PowerUpActive);
+		Assert.False(Game.Active("RhinoSlow"));
+		Assert.Equal(10 + (GameController.instace.countAddSpeed + 1) * 0.5f, Run.speed);
+	}
+
 	[Fact]
 	public void NoPraiseBelowLevelFour()
 	{
