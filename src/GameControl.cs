@@ -743,6 +743,12 @@ public class GameControl : MonoBehaviour {
 		
 		CurDist1.text = "" + (int)GameAttribute.gameAttribute.distance+" M";
 		
+		// A level end comes without a hit, so no hit has saved this run's distance: it is saved
+		// here when it beats the best, as moveToLevel does.
+		if ((int)GameAttribute.gameAttribute.distance > GameData.LoadDistance()) 
+		{
+			GameData.SaveDistance((int)GameAttribute.gameAttribute.distance);
+		}
 		Best1.text = "" + GameData.LoadDistance()+" M";
 		// The rank labels are filled only when all three ranks are non-empty. Otherwise they keep
 		// their previous text.

@@ -20,7 +20,8 @@ public class AdPluginStandIn : MonoBehaviour
 		}
 	}
 
-	public void destroy() { requested = ready = false; }
+	/// <summary>Releases the loaded ad; one created since goes on loading.</summary>
+	public void destroy() { ready = false; }
 
 	void Update()
 	{

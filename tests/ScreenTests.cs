@@ -140,6 +140,9 @@ public class ScreenTests
 		Assert.Equal("4/4", Game.Text("CurCoins1"));
 		Assert.Equal("4", Game.Text("Total1"));
 		Assert.Equal("true", Game.Saved("Level2"));
+		// no hit saved the distance: the level end saves it as the best
+		Assert.Equal((int)Run.distance + " M", Game.Text("Best1"));
+		Assert.Equal((int)Run.distance, Game.SavedInt("Distance"));
 
 		Play.Start("LevelScene");
 		Game.Run("frames 2");
