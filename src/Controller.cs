@@ -738,9 +738,12 @@ public class Controller : MonoBehaviour {
 		StopAllCoroutines();
 		controlPanel.SetActive(false);
 		// The power-up coroutines just stopped cannot end their power-ups, so they end here: the
-		// slow power-up is off and the speed is rebuilt from the steps taken.
+		// slow power-up, the shield and the dash are off and the speed is rebuilt from the steps
+		// taken.
 		slowSpeedActive = false;
 		rhinoSlowPowerUp.SetActive(false);
+		RhinoShield.SetActive(false);
+		DashFlag = false;
 		GameAttribute.gameAttribute.speed = GameAttribute.gameAttribute.starterSpeed + (GameController.instace.countAddSpeed + 1) * GameController.instace.speedAdd;
 		
 		// On a revive the player drops in at (0, 14, -5) and no power-up runs on. A fresh start

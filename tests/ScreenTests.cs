@@ -422,6 +422,18 @@ public class ScreenTests
 		Assert.Equal(10 + (GameController.instace.countAddSpeed + 1) * 0.5f, Run.speed);
 	}
 
+	/// <summary>A shield running when the run is restarted ends with it.</summary>
+	[Fact]
+	public void RestartEndsAShield()
+	{
+		Start("ShieldBoost", 1);
+		Game.Run("wait 5", "click Shield", "click Pause", "click Restart", "wait 6");
+		Assert.False(Game.Active("RhinoShield"));
+		Game.Run("touch Herofall");
+		Assert.Equal(2, Run.life);
+		Game.NoErrors();
+	}
+
 	[Fact]
 	public void NoPraiseBelowLevelFour()
 	{
