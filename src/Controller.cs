@@ -18,7 +18,7 @@ public class Controller : MonoBehaviour {
 		
 		magnet.SetActive(false);
 		
-		myController= ((Transform)transform).gameObject.GetComponent<CharacterController>(); 
+		myController= transform.gameObject.GetComponent<CharacterController>(); 
 		posMiddleRef = 0;
 		posLeftRef = -refOff;
 		posRightRef = refOff;
@@ -822,19 +822,17 @@ public class Controller : MonoBehaviour {
 	{
 		while(GameAttribute.gameAttribute.life > 0)
 		{
-			// CurStand codes are left 1, right 2 and middle 3, the same values as LEFTSTAND,
-			// RIGHTSTAND and MIDDLESTAND.
 			if( positionStand == Position.Middle )
 			{
-				GameAttribute.gameAttribute.CurStand  = 3;
+				GameAttribute.gameAttribute.CurStand  = MIDDLESTAND;
 			}
 			else if( positionStand == Position.Left )
 			{
-				GameAttribute.gameAttribute.CurStand  = 1;
+				GameAttribute.gameAttribute.CurStand  = LEFTSTAND;
 			}
 			else if( positionStand == Position.Right )
 			{
-				GameAttribute.gameAttribute.CurStand  = 2;
+				GameAttribute.gameAttribute.CurStand  = RIGHTSTAND;
 			}
 			
 			// Nothing moves while paused, not playing or still loading, but the loop keeps running
