@@ -230,8 +230,7 @@ public class GameWorld : MonoBehaviour {
 			qHurdle[q].parentObj = o;
 
 			for (int i = 0; i < item_123_Prefab.Count; i++) {
-				int num = NumPF[i];
-				for (int j = 0; j < num; j++) {
+				for (int j = 0; j < NumPF[i]; j++) {
 					GameObject g = (GameObject)Instantiate(item_123_Prefab[i], posStart, Quaternion.identity);
 					g.name = "Item[" + q + "][" + i + "][" + j + "]";
 					Item script = g.GetComponent<Item>();
@@ -247,10 +246,8 @@ public class GameWorld : MonoBehaviour {
 			}
 			
 			//create foodgrps for each queued hurdle			
-			int fgCnt = 6;
-			// Six food groups of six members are pooled per queue. This count has to agree with
-			// foodGrpCnt, which the clear and destroy loops use.
-			for(int f = 0; f < fgCnt; f++){
+			// foodGrpCnt food groups of six members are pooled per queue.
+			for(int f = 0; f < foodGrpCnt; f++){
 				int grpMbr = 6;
 				for(int m = 0; m < grpMbr; m++){
 					//create foodMbr for each foodgrp
@@ -440,10 +437,10 @@ public class GameWorld : MonoBehaviour {
 		int bgStyleId = 0;
 		int bgStyleType = 0;
 
-		// Once levelEnd is set, every later segment on either queue uses style 164. Only the first
-		// segment past the halfway point gets style 0.
+		// Once levelEnd is set, every later segment on either queue uses the empty style. Only the
+		// first segment past the halfway point gets style 0.
 		if(levelEnd){
-			currSM1styleId = 164;
+			currSM1styleId = GameStyles.EMPTYHDL;
 		}else if(StripCount > (gameDb.getLevelEnd() / 2)){
 			currSM1styleId = 0;
 			levelEnd = true;
@@ -577,8 +574,7 @@ public class GameWorld : MonoBehaviour {
 	/// </summary>
 	private void resetHurdles123(int sm){
 		for(int i = 0; i < item_123_Prefab.Count; i++){
-			int num = NumPF[i];
-			for(int j = 0;j < num; j++){
+			for(int j = 0;j < NumPF[i]; j++){
 				if(qHurdle[sm].hurdle[i].itemObj[j].itemActive){
 					if(qHurdle[sm].hurdle[i].itemObj[j] == null){
 						GameObject g = (GameObject)Instantiate(item_123_Prefab[i], posStart, Quaternion.identity);
@@ -677,7 +673,7 @@ public class GameWorld : MonoBehaviour {
 		
 		//level End
 		if(levelEnd){
-			currSM2styleId = 164;
+			currSM2styleId = GameStyles.EMPTYHDL;
 		}else if(StripCount > (gameDb.getLevelEnd() / 2)){
 			currSM2styleId = 0;
 			levelEnd = true;
@@ -831,7 +827,7 @@ public class GameWorld : MonoBehaviour {
 			if(eHurdDir == 4){
 				// Each strip is BgHeight long and split into four column slots, and the item sits
 				// in the middle of its slot. With BgHeight 32 and c = 2 this gives 2 * 8 + 4 = 20.
-				movezf = (float)(c * (BgHeight/4f)) + (BgHeight/8f);
+				movezf = c * (BgHeight/4f) + (BgHeight/8f);
 				if(r == 0){
 					movex = leftLx;
 				}else if(r == 1){
@@ -1501,8 +1497,7 @@ public class GameWorld : MonoBehaviour {
 	/// </summary>
 	private void NullHurdles(int sm){
 		for(int i = 0; i < item_123_Prefab.Count; i++){
-			int num = NumPF[i];
-			for(int j = 0; j <num; j++){
+			for(int j = 0; j < NumPF[i]; j++){
 				if(qHurdle[sm].hurdle[i].itemObj[j] != null){
 					Destroy(qHurdle[sm].hurdle[i].itemObj[j].gameObject);
 				}
@@ -1541,9 +1536,7 @@ public class GameWorld : MonoBehaviour {
 	private void ResetHurdles(int sm){
 		
 		for(int i = 0; i < item_123_Prefab.Count; i++){
-			int num = NumPF[i];
-				
-			for(int j = 0; j < num; j++){
+			for(int j = 0; j < NumPF[i]; j++){
 				if(qHurdle[sm].hurdle[i].itemObj[j] != null){
 					qHurdle[sm].hurdle[i].itemObj[j].Reset();
 				}
