@@ -854,7 +854,7 @@ public class GameWorld : MonoBehaviour {
 			
 			switch(_type){
 			
-			case 58:
+			case HD.BOX1:
 				// Box types 58 to 75 map one-to-one onto box1..box18, and each has a single pooled
 				// copy. If a style uses the same type twice, it moves that one object and the
 				// first placement is lost.
@@ -864,119 +864,119 @@ public class GameWorld : MonoBehaviour {
 				qHurdle[SM].hurdle[PF.box1].itemObj[0].itemActive = true;
 				
 				break;
-			case 59:
+			case HD.BOX2:
 				qHurdle[SM].hurdle[PF.box2].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.box2].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.box2].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.box2].itemObj[0].itemActive = true;
 				
 				break;
-			case 60:
+			case HD.BOX3:
 				qHurdle[SM].hurdle[PF.box3].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.box3].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.box3].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.box3].itemObj[0].itemActive = true;
 				
 				break;
-			case 61:
+			case HD.BOX4:
 				qHurdle[SM].hurdle[PF.box4].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.box4].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.box4].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.box4].itemObj[0].itemActive = true;
 				
 				break;
-			case 62:
+			case HD.BOX5:
 				qHurdle[SM].hurdle[PF.box5].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.box5].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.box5].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.box5].itemObj[0].itemActive = true;
 				
 				break;
-			case 63:
+			case HD.BOX6:
 				qHurdle[SM].hurdle[PF.box6].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.box6].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.box6].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.box6].itemObj[0].itemActive = true;
 				
 				break;
-			case 64:
+			case HD.BOX7:
 				qHurdle[SM].hurdle[PF.box7].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.box7].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.box7].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.box7].itemObj[0].itemActive = true;
 				
 				break;
-			case 65:
+			case HD.BOX8:
 				qHurdle[SM].hurdle[PF.box8].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.box8].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.box8].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.box8].itemObj[0].itemActive = true;
 				
 				break;
-			case 66:
+			case HD.BOX9:
 				qHurdle[SM].hurdle[PF.box9].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.box9].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.box9].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.box9].itemObj[0].itemActive = true;
 				
 				break;
-			case 67:
+			case HD.BOX10:
 				qHurdle[SM].hurdle[PF.box10].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.box10].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.box10].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.box10].itemObj[0].itemActive = true;
 				
 				break;
-			case 68:
+			case HD.BOX11:
 				qHurdle[SM].hurdle[PF.box11].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.box11].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.box11].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.box11].itemObj[0].itemActive = true;
 				
 				break;
-			case 69:
+			case HD.BOX12:
 				qHurdle[SM].hurdle[PF.box12].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.box12].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.box12].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.box12].itemObj[0].itemActive = true;
 				
 				break;
-			case 70:
+			case HD.BOX13:
 				qHurdle[SM].hurdle[PF.box13].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.box13].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.box13].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.box13].itemObj[0].itemActive = true;
 				
 				break;
-			case 71:
+			case HD.BOX14:
 				qHurdle[SM].hurdle[PF.box14].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.box14].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.box14].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.box14].itemObj[0].itemActive = true;
 				
 				break;
-			case 72:
+			case HD.BOX15:
 				qHurdle[SM].hurdle[PF.box15].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.box15].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.box15].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.box15].itemObj[0].itemActive = true;
 				
 				break;	
-			case 73:
+			case HD.BOX16:
 				qHurdle[SM].hurdle[PF.box16].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.box16].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.box16].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.box16].itemObj[0].itemActive = true;
 				
 				break;
-			case 74:
+			case HD.BOX17:
 				qHurdle[SM].hurdle[PF.box17].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.box17].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.box17].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.box17].itemObj[0].itemActive = true;
 				
 				break;
-			case 75:
+			case HD.BOX18:
 				qHurdle[SM].hurdle[PF.box18].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.box18].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.box18].itemObj[0].transform.eulerAngles = eHurdAng;
@@ -984,21 +984,21 @@ public class GameWorld : MonoBehaviour {
 				
 				break;
 			
-			case 53:
+			case HD.EMPTY_BOX1:
 				qHurdle[SM].hurdle[PF.empty_box1].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.empty_box1].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.empty_box1].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.empty_box1].itemObj[0].itemActive = true;
 				
 				break;
-			case 54:
+			case HD.EMPTY_BOX2:
 				qHurdle[SM].hurdle[PF.empty_box2].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.empty_box2].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.empty_box2].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.empty_box2].itemObj[0].itemActive = true;
 				
 				break;
-			case 55:
+			case HD.EMPTY_BOX3:
 				qHurdle[SM].hurdle[PF.empty_box3].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.empty_box3].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.empty_box3].itemObj[0].transform.eulerAngles = eHurdAng;
@@ -1009,14 +1009,14 @@ public class GameWorld : MonoBehaviour {
 			//--------------special spawning---------------
 			
 			
-				case 56:
+				case HD.SPECIAL_BOX1:
 					qHurdle[SM].hurdle[PF.special_box1].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 					qHurdle[SM].hurdle[PF.special_box1].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 					qHurdle[SM].hurdle[PF.special_box1].itemObj[0].transform.eulerAngles = eHurdAng;
 					qHurdle[SM].hurdle[PF.special_box1].itemObj[0].itemActive = true;
 					
 					break;
-				case 57:
+				case HD.SPECIAL_BOX2:
 					qHurdle[SM].hurdle[PF.special_box2].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 					qHurdle[SM].hurdle[PF.special_box2].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 					qHurdle[SM].hurdle[PF.special_box2].itemObj[0].transform.eulerAngles = eHurdAng;
@@ -1025,27 +1025,28 @@ public class GameWorld : MonoBehaviour {
 					break;
 				
 			//--------------down obstacles---------------
-			case 16:
+			case HD.DOWN_OBSTACLES_0:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[0].itemActive = true;
 				
 				break;
-			case 17:
+			case HD.DOWN_OBSTACLES_1:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[1].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[1].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[1].itemActive = true;
 				
 				break;
-			case 18:
+			case HD.DOWN_OBSTACLES_2:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[2].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[2].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[2].itemActive = true;
 				
 				break;
+			// The fourth down obstacle keeps its bare code: HD gives 15 to FRUIT.
 			case 15:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[3].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[3].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
@@ -1053,112 +1054,112 @@ public class GameWorld : MonoBehaviour {
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[3].itemActive = true;
 				
 				break;
-			case 19:
+			case HD.DOWN_OBSTACLES_4:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[4].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[4].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[4].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[4].itemActive = true;
 				
 				break;
-			case 20:
+			case HD.DOWN_OBSTACLES_5:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[5].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[5].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[5].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[5].itemActive = true;
 				
 				break;
-			case 21:
+			case HD.DOWN_OBSTACLES_6:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[6].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[6].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[6].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[6].itemActive = true;
 				
 				break;
-			case 22:
+			case HD.DOWN_OBSTACLES_7:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[7].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[7].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[7].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[7].itemActive = true;
 				
 				break;
-			case 23:
+			case HD.DOWN_OBSTACLES_8:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[8].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[8].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[8].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[8].itemActive = true;
 				
 				break;
-			case 24:
+			case HD.DOWN_OBSTACLES_9:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[9].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[9].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[9].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[9].itemActive = true;
 				
 				break;
-			case 25:
+			case HD.DOWN_OBSTACLES_10:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[10].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[10].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[10].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[10].itemActive = true;
 				
 				break;
-			case 26:
+			case HD.DOWN_OBSTACLES_11:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[11].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[11].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[11].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[11].itemActive = true;
 				
 				break;
-			case 27:
+			case HD.DOWN_OBSTACLES_12:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[12].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[12].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[12].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[12].itemActive = true;
 				
 				break;
-			case 28:
+			case HD.DOWN_OBSTACLES_13:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[13].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[13].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[13].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[13].itemActive = true;
 				
 				break;
-			case 29:
+			case HD.DOWN_OBSTACLES_14:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[14].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[14].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[14].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[14].itemActive = true;
 				
 				break;
-			case 76:
+			case HD.DOWN_OBSTACLES_15:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[15].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[15].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[15].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[15].itemActive = true;
 				
 				break;
-			case 30:
+			case HD.DOWN_OBSTACLES_16:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[16].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[16].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[16].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[16].itemActive = true;
 				
 				break;
-			case 31:
+			case HD.DOWN_OBSTACLES_17:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[17].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[17].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[17].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[17].itemActive = true;
 				
 				break;
-			case 32:
+			case HD.DOWN_OBSTACLES_18:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[18].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[18].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[18].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[18].itemActive = true;
 				
 				break;
-			case 33:
+			case HD.DOWN_OBSTACLES_19:
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[19].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[19].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.down_Obsatacles].itemObj[19].transform.eulerAngles = eHurdAng;
@@ -1167,140 +1168,140 @@ public class GameWorld : MonoBehaviour {
 				break;
 			
 			//--------------up obstacles---------------
-			case 34:
+			case HD.UP_OBSTACLES_0:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[0].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[0].itemActive = true;
 				
 				break;
-			case 35:
+			case HD.UP_OBSTACLES_1:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[1].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[1].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[1].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[1].itemActive = true;
 				
 				break;
-			case 36:
+			case HD.UP_OBSTACLES_2:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[2].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[2].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[2].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[2].itemActive = true;
 				
 				break;
-			case 37:
+			case HD.UP_OBSTACLES_3:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[3].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[3].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[3].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[3].itemActive = true;
 				
 				break;
-			case 38:
+			case HD.UP_OBSTACLES_4:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[4].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[4].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[4].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[4].itemActive = true;
 				
 				break;
-			case 39:
+			case HD.UP_OBSTACLES_5:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[5].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[5].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[5].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[5].itemActive = true;
 				
 				break;
-			case 40:
+			case HD.UP_OBSTACLES_6:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[6].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[6].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[6].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[6].itemActive = true;
 				
 				break;
-			case 41:
+			case HD.UP_OBSTACLES_7:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[7].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[7].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[7].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[7].itemActive = true;
 				
 				break;
-			case 42:
+			case HD.UP_OBSTACLES_8:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[8].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[8].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[8].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[8].itemActive = true;
 				
 				break;
-			case 43:
+			case HD.UP_OBSTACLES_9:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[9].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[9].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[9].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[9].itemActive = true;
 				
 				break;
-			case 44:
+			case HD.UP_OBSTACLES_10:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[10].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[10].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[10].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[10].itemActive = true;
 				
 				break;
-			case 45:
+			case HD.UP_OBSTACLES_11:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[11].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[11].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[11].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[11].itemActive = true;
 				
 				break;
-			case 46:
+			case HD.UP_OBSTACLES_12:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[12].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[12].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[12].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[12].itemActive = true;
 				
 				break;
-			case 47:
+			case HD.UP_OBSTACLES_13:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[13].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[13].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[13].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[13].itemActive = true;
 				
 				break;
-			case 48:
+			case HD.UP_OBSTACLES_14:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[14].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[14].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[14].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[14].itemActive = true;
 				
 				break;
-			case 77:
+			case HD.UP_OBSTACLES_15:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[15].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[15].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[15].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[15].itemActive = true;
 				
 				break;
-			case 49:
+			case HD.UP_OBSTACLES_16:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[16].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[16].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[16].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[16].itemActive = true;
 				
 				break;
-			case 50:
+			case HD.UP_OBSTACLES_17:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[17].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[17].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[17].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[17].itemActive = true;
 				
 				break;
-			case 51:
+			case HD.UP_OBSTACLES_18:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[18].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[18].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[18].transform.eulerAngles = eHurdAng;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[18].itemActive = true;
 				
 				break;
-			case 52:
+			case HD.UP_OBSTACLES_19:
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[19].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[19].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.up_Obsatacles].itemObj[19].transform.eulerAngles = eHurdAng;
@@ -1310,7 +1311,7 @@ public class GameWorld : MonoBehaviour {
 				
 			// There is a single pooled treasure box per queue, so at most one can be shown per
 			// segment.
-			case 14:
+			case HD.TREASURE_BOX:
 				qHurdle[SM].hurdle[PF.treasurebox].itemObj[0].transform.parent = qHurdle[SM].parentObj.transform;
 				qHurdle[SM].hurdle[PF.treasurebox].itemObj[0].transform.localPosition = new Vector3(movex, 0, movezf) + eHurdPos;
 				qHurdle[SM].hurdle[PF.treasurebox].itemObj[0].transform.eulerAngles = eHurdAng;
@@ -1321,7 +1322,7 @@ public class GameWorld : MonoBehaviour {
 
 				break;
 				
-			case 10:
+			case HD.FOOD_LIN6:
 				// A food row has five pickups raised 2.5 above the track. When dir is 4 they step
 				// 1.6 along z from movezf. With movezf 4 they sit at 4, 5.6, 7.2, 8.8 and 10.4.
 				// Only five of the six pooled members of each group are used.
@@ -1350,7 +1351,7 @@ public class GameWorld : MonoBehaviour {
 				
 				break;
 			//----------------food for obstacles----------
-			case 9:
+			case HD.FOOD_LIN5:
 					
 				fgNm = 5;
 				movey = 2.5f;
@@ -1372,7 +1373,7 @@ public class GameWorld : MonoBehaviour {
 				}
 					
 				break;
-			case 7:
+			case HD.FOOD_LIN0:
 					
 				fgNm = 5;
 				movey = 2.5f;
@@ -1394,7 +1395,7 @@ public class GameWorld : MonoBehaviour {
 				
 				break;
 			
-			case 8:
+			case HD.FOOD_LIN1:
 					
 				fgNm = 5;
 				movey = 2.5f;
@@ -1418,7 +1419,7 @@ public class GameWorld : MonoBehaviour {
 				
 				break;
 			
-			case 5:
+			case HD.FOOD_LIN3:
 					
 				fgNm = 5;
 				movey = 2.5f;
@@ -1441,7 +1442,7 @@ public class GameWorld : MonoBehaviour {
 				
 				break;
 				
-			case 6:
+			case HD.FOOD_LIN4:
 					
 				fgNm = 5;
 				movey = 2.5f;
@@ -1467,7 +1468,7 @@ public class GameWorld : MonoBehaviour {
 			
 			// Type 0 does not use a pooled item. It places the queue's single EpObj at the slot
 			// instead.
-			case 0:
+			case HD.EP:
 				
 				qHurdle[SM].parentObj.transform.position = bgpos;
 				
