@@ -33,7 +33,7 @@ namespace VacuumShaders.CurvedWorld
 			// frames in 0.52 s gives about 59.6 fps.
 			if(timeNow > lastInterval + 0.5f)
 			{
-				fps = (float)frames / (timeNow - lastInterval); 
+				fps = frames / (timeNow - lastInterval); 
 				frames = 0;
 				lastInterval = timeNow;   
 			}
