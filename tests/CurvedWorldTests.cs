@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 23: the curved-world scene's scripts.</summary>
+/// <summary>The curved-world scene's scripts.</summary>
 public class CurvedWorldTests
 {
 	static Vector3 Pos(string name) { return GameObject.Find(name).transform.position; }

@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 1-5 and 20-22: the menus, level select, loading screen, tutorial option, store,
+/// <summary>The menus, level select, loading screen, tutorial option, store,
 /// boost and more-games screens; then the level screen's rules.</summary>
 public class MenuTests
 {
@@ -12,7 +12,6 @@ public class MenuTests
 	static bool LevelInput { get { return GameObject.Find("LevelScreen").GetComponent<InputHandler>().enabled; } }
 	static int Count(string report) { return Engine.Reports.Count(r => r == report); }
 
-	// Job 1
 	[Fact]
 	public void PlaySlidesLevelScreenInAndCloseSlidesItBack()
 	{
@@ -71,7 +70,6 @@ public class MenuTests
 		Game.NoErrors();
 	}
 
-	// Job 2
 	[Fact]
 	public void SoundToggleSavesOnFirstStartAndFlips()
 	{
@@ -114,7 +112,6 @@ public class MenuTests
 		Game.NoErrors();
 	}
 
-	// Job 3
 	[Fact]
 	public void LevelScreenSeedsProgressAndStartsAnOpenLevel()
 	{
@@ -192,7 +189,6 @@ public class MenuTests
 		Game.NoErrors();
 	}
 
-	// Job 4
 	[Fact]
 	public void LoadingScreenShowsTipAndTitleThenLoadsTheSavedScene()
 	{
@@ -210,7 +206,6 @@ public class MenuTests
 		Game.NoErrors();
 	}
 
-	// Job 5
 	[Fact]
 	public void TutorialToggleIsSavedAndReadBack()
 	{
@@ -240,7 +235,6 @@ public class MenuTests
 		Game.NoErrors();
 	}
 
-	// Job 20
 	[Fact]
 	public void StoreHomeAndPlayLoadTheirScenes()
 	{
@@ -253,7 +247,6 @@ public class MenuTests
 		Game.NoErrors();
 	}
 
-	// Job 21
 	[Fact]
 	public void BoostNextLoadsLoading()
 	{
@@ -263,7 +256,6 @@ public class MenuTests
 		Game.NoErrors();
 	}
 
-	// Job 22
 	[Fact]
 	public void MoreGamesShowsTheFirstEntry()
 	{

@@ -3,7 +3,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 6 to 10 (the run in MyGamePlay), then the rules they rest on.</summary>
+/// <summary>The run in MyGamePlay, then the rules it rests on.</summary>
 public class RunTests
 {
 	static GameAttribute Run { get { return GameAttribute.gameAttribute; } }
@@ -30,10 +30,10 @@ public class RunTests
 			.Where(i => i != null && i.itemActive && (i.name.StartsWith("Item[" + queue + "]") || i.name.StartsWith("foodGrp[" + queue + "]"))).ToArray();
 	}
 
-	// ---- jobs ----
+	// ---- the run ----
 
 	[Fact]
-	public void Job6_IntroPlaysThenPlayerRunsCameraFollowsDistanceCountsAndSpeedStepsUp()
+	public void IntroPlaysThenPlayerRunsCameraFollowsDistanceCountsAndSpeedStepsUp()
 	{
 		Start(false);
 		Game.Run("wait 1");
@@ -60,7 +60,7 @@ public class RunTests
 	}
 
 	[Fact]
-	public void Job7_KeysSwipesAndButtonsChangeLaneWDashesAndTheControlChoiceIsSaved()
+	public void KeysSwipesAndButtonsChangeLaneWDashesAndTheControlChoiceIsSaved()
 	{
 		Start(true);
 		Game.Run("key A", "frames 25");
@@ -97,7 +97,7 @@ public class RunTests
 	static float CameraBehind { get { return Vector3.Dot(Player.transform.forward, Player.transform.position - Camera.position); } }
 
 	[Fact]
-	public void Job8_TurnWallsTurnPlayerAndCameraOntoTheNewHeadingAndLanes()
+	public void TurnWallsTurnPlayerAndCameraOntoTheNewHeadingAndLanes()
 	{
 		Start(true);
 		Vector3 wall = Game.Player;
@@ -119,7 +119,7 @@ public class RunTests
 	}
 
 	[Fact]
-	public void Job9_StripsAreLaidAheadInTwoQueuesWithTheirHurdlesAndTheLevelEndStripComes()
+	public void StripsAreLaidAheadInTwoQueuesWithTheirHurdlesAndTheLevelEndStripComes()
 	{
 		Start(false);
 		Game.Run("wait 20");
@@ -141,7 +141,7 @@ public class RunTests
 	}
 
 	[Fact]
-	public void Job10_FoodBoxesObstaclesDashesPickupsAndCounts()
+	public void FoodBoxesObstaclesDashesPickupsAndCounts()
 	{
 		Start(true);
 		Game.Run("touch RhinoFood");

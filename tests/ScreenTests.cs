@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 11-19 on the game screen (boosts, HUD and pause, game over, missions, free coins,
+/// <summary>The game screen (boosts, HUD and pause, game over, missions, free coins,
 /// leaving, tutorial hints, praise, level label), then the rules they rest on.</summary>
 public class ScreenTests
 {
@@ -24,10 +24,10 @@ public class ScreenTests
 
 	static bool On(string toggle) { return GameObject.Find(toggle).GetComponent<UnityEngine.UI.Toggle>().isOn; }
 
-	// ---- one test a job ----
+	// ---- the game screen ----
 
 	[Fact]
-	public void Job11_HeadStartIsSpentAtTheStartAndEachPowerUpSpendsOneCount()
+	public void HeadStartIsSpentAtTheStartAndEachPowerUpSpendsOneCount()
 	{
 		Start("HeadstartBoost", 1, "ShieldBoost", 1, "NutropowerBoost", 1, "SlowMotionBoost", 1, "AutoTransformBoost", 1);
 		Game.Run("frames 1");
@@ -58,7 +58,7 @@ public class ScreenTests
 	}
 
 	[Fact]
-	public void Job12_HudCountsAndPauseResumeEscapeAndRestart()
+	public void HudCountsAndPauseResumeEscapeAndRestart()
 	{
 		Start();
 		Game.Run("wait 5", "touch boxCnt", "frames 1");
@@ -96,7 +96,7 @@ public class ScreenTests
 	}
 
 	[Fact]
-	public void Job13_LastLifeShowsGameOverWithCoinsBankedOnceAndReviveSpendsTenGems()
+	public void LastLifeShowsGameOverWithCoinsBankedOnceAndReviveSpendsTenGems()
 	{
 		Start("TotalCoin", 100, "TotalGems", 10);
 		PlayToGameOver();
@@ -126,7 +126,7 @@ public class ScreenTests
 	}
 
 	[Fact]
-	public void Job14_MissionsShowAndAFinishedLevelOpensTheNext()
+	public void MissionsShowAndAFinishedLevelOpensTheNext()
 	{
 		Start("Level2", "false", "FinalLevel", 1);
 		Game.Run("wait 5");
@@ -153,7 +153,7 @@ public class ScreenTests
 	}
 
 	[Fact]
-	public void Job15_FreeCoinsFromAnInterstitialAndAVideo()
+	public void FreeCoinsFromAnInterstitialAndAVideo()
 	{
 		Start("TotalCoin", 100);
 		Game.Run("wait 5", "click Pause", "click Free20Coins", "frames 3");
@@ -165,7 +165,7 @@ public class ScreenTests
 	}
 
 	[Fact]
-	public void Job16_HomeFromPauseBanksTheRunAndLoadsTheMainScreen()
+	public void HomeFromPauseBanksTheRunAndLoadsTheMainScreen()
 	{
 		Start("TotalCoin", 100);
 		Game.Run("wait 5", "touch RhinoFood", "click Pause");
@@ -180,7 +180,7 @@ public class ScreenTests
 	}
 
 	[Fact]
-	public void Job17_TutorialHintsFollowTheTagsUntilTheOilBarrel()
+	public void TutorialHintsFollowTheTagsUntilTheOilBarrel()
 	{
 		Start("Tutorial", "true");
 		Game.Run("wait 5", "touch RhinoFood");
@@ -203,7 +203,7 @@ public class ScreenTests
 	static GameObject[] Praise() { return praise.Select(p => GameObject.Find(p + "(Clone)")).Where(g => g != null).ToArray(); }
 
 	[Fact]
-	public void Job18_FromLevelFourAMsgAlertShowsOnePraise()
+	public void FromLevelFourAMsgAlertShowsOnePraise()
 	{
 		Start("Level", 4);
 		Game.Run("wait 5", "touch MsgAlert");
@@ -213,7 +213,7 @@ public class ScreenTests
 	}
 
 	[Fact]
-	public void Job19_LevelLabelReadsNextLevelAtALevelEnd()
+	public void LevelLabelReadsNextLevelAtALevelEnd()
 	{
 		Start("LevelEnd", 1);
 		Game.Run("frames 1");
@@ -225,7 +225,7 @@ public class ScreenTests
 		Game.NoErrors();
 	}
 
-	// ---- the rules the jobs rest on ----
+	// ---- the rules they rest on ----
 
 	/// <summary>GameControl.moveToLevel (leaving from pause) and EnableGameOver bank the run's
 	/// coins less those spent, and nothing when more were spent than collected.</summary>
