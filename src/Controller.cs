@@ -514,14 +514,14 @@ public class Controller : MonoBehaviour {
 			if (BgWorld.instance.currlevel == 2) {
 				missions.instance.rhinoSmashCnt++;
 			}
-			ClickOrTapToExplode s = col.GetComponentInParent<ClickOrTapToExplode>();
+			ClickOrTapToExplode explode = col.GetComponentInParent<ClickOrTapToExplode>();
 			
-			if (s != null) {
-				s.enabled = true;
+			if (explode != null) {
+				explode.enabled = true;
 			}
-			ClickOrTapToExplode_Tree x = col.GetComponentInParent<ClickOrTapToExplode_Tree>();
-			if (x != null) {
-				x.enabled = true;
+			ClickOrTapToExplode_Tree treeExplode = col.GetComponentInParent<ClickOrTapToExplode_Tree>();
+			if (treeExplode != null) {
+				treeExplode.enabled = true;
 			}
 		}
 		else
@@ -539,8 +539,8 @@ public class Controller : MonoBehaviour {
 			if (BgWorld.instance.currlevel == 2) {
 				missions.instance.rhinoSmashCnt++;
 			}
-			ClickOrTapToExplode_Tree s = col.GetComponentInChildren<ClickOrTapToExplode_Tree>();
-			s.enabled = true;
+			ClickOrTapToExplode_Tree treeExplode = col.GetComponentInChildren<ClickOrTapToExplode_Tree>();
+			treeExplode.enabled = true;
 		}
 		else
 		{
@@ -549,8 +549,8 @@ public class Controller : MonoBehaviour {
 	}
 	
 	public void RhinoBlast (Collider col) {
-		ClickOrTapToExplode_Tree s = col.GetComponentInChildren<ClickOrTapToExplode_Tree>();
-		s.enabled = true;
+		ClickOrTapToExplode_Tree treeExplode = col.GetComponentInChildren<ClickOrTapToExplode_Tree>();
+		treeExplode.enabled = true;
 	}
 		
 	/// <summary>
